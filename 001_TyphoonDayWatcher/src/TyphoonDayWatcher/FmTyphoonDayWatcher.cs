@@ -68,7 +68,7 @@ namespace TyphoonDayWatcher
             '\u200B',   // ZERO WIDTH SPACE
             '\uFEFF' // ZERO WIDTH NO-BREAK SPACE
         };
-        private const string TYPHOON_DAY_INFO = "https://www.dgpa.gov.tw/typh/daily/nds.html";
+        private static readonly string TYPHOON_DAY_INFO = Environment.GetEnvironmentVariable("TYPHOON_DAY_INFO") ?? "https://www.dgpa.gov.tw/typh/daily/nds.html";
 
         #region DLL
         [DllImport("kernel32", EntryPoint = "WritePrivateProfileString")]
@@ -694,7 +694,7 @@ namespace TyphoonDayWatcher
         /// <returns></returns>
         private bool CheckUpdate(out string lastestVersion)
         {
-            var client = new RestClient("http://apps.example");
+            var client = new RestClient(Environment.GetEnvironmentVariable("APPS_SERVER") ?? "http://apps.example");
             var request = new RestRequest("applications/appsInfo.json");
             var response = client.Execute(request);
             JToken token = JObject.Parse(response.Content)["TyphoonDayWatcher"];
