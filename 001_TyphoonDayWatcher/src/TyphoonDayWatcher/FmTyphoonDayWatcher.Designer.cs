@@ -255,6 +255,7 @@ namespace TyphoonDayWatcher
             this.showFormToolStripMenuItem.Name = "showFormToolStripMenuItem";
             this.showFormToolStripMenuItem.Size = new System.Drawing.Size(136, 22);
             this.showFormToolStripMenuItem.Text = "ShowForm";
+            this.showFormToolStripMenuItem.Click += new System.EventHandler(this.showFormToolStripMenuItem_Click);
             // 
             // toolStripSeparator4
             // 

@@ -279,6 +279,16 @@ namespace TyphoonDayWatcher
         {
             Show();
         }
+
+        /// <summary>
+        /// 顯示表單
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void showFormToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Show();
+        }
         #endregion
 
         #region toolStrip
@@ -398,7 +408,7 @@ namespace TyphoonDayWatcher
             {
                 updateStateTimer = new Timer
                 {
-                    Interval = (int)(double.Parse(autoRefreshToolStripComboBox.SelectedItem.ToString().Split(' ')[0]) * 1000 * 60),
+                    Interval = (int)(double.Parse(autoRefreshToolStripComboBox.SelectedItem.ToString().Split(' ')[0]) * 1000 * 60 * 60),
                     Enabled = false
                 };
                 updateStateTimer.Tick += updateStateTimer_Tick;
