@@ -73,8 +73,7 @@ namespace TyphoonDayWatcher.Tests
             Assert.False(form.IsDisposed);
             Get<ToolStripMenuItem>(form, "showFormToolStripMenuItem").PerformClick();
             Assert.True(form.Visible);
-            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(form, new object[] { new KeyEventArgs(Keys.Escape) });
+            Call(form, "OnKeyDown", new KeyEventArgs(Keys.Escape));
             Assert.False(form.Visible);
         }
 
