@@ -76,7 +76,7 @@ namespace TyphoonDayWatcher.Tests
                 $"<tr><td>{city}</td><td>{(states.TryGetValue(city, out string state) ? state : "尚未列入警戒或設站範圍。")}</td></tr>"));
             return "<html><head><meta charset=\"utf-8\"></head><body><div id=\"Content\"><div>" +
                 $"<h4>更新時間：{updated} <a href=\"nds.html\">停止上班上課情形</a></h4></div>" +
-                $"<table id=\"Table\"><tr><td>縣市名稱</td><td>停止上班上課情形</td></tr>{rows}</table></div></body></html>";
+                $"<table id=\"Table\"><tr><th>縣市名稱</th><th>停止上班上課情形</th></tr>{rows}</table></div></body></html>";
         }
 
         /// <summary>Opens the program's main form and waits until its first refresh and its settings have landed.</summary>

@@ -64,7 +64,7 @@ namespace TyphoonDayWatcher.Tests
         }
 
         [Fact]
-        public void ShowFormShowsAHiddenFormAndClosingOrEscapeOnlyHidesIt()
+        public void ShowFormShowsAHiddenFormAndClosingOrEscapeOnlyHidesItButShutdownClosesIt()
         {
             FmTyphoonDayWatcher form = Open();
 
@@ -75,6 +75,9 @@ namespace TyphoonDayWatcher.Tests
             Assert.True(form.Visible);
             Call(form, "OnKeyDown", new KeyEventArgs(Keys.Escape));
             Assert.False(form.Visible);
+            FormClosingEventArgs shutdown = new FormClosingEventArgs(CloseReason.WindowsShutDown, false);
+            Call(form, "OnFormClosing", shutdown);
+            Assert.False(shutdown.Cancel);
         }
 
         [Fact]

@@ -250,6 +250,7 @@ namespace TyphoonDayWatcher
         /// <param name="e"></param>
         private void FmTyphoonDayWatcher_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing) return; // 關機、登出等仍結束程式並儲存設定
             e.Cancel = true; // 關閉只隱藏表單！
             Hide();
         }
@@ -635,7 +636,7 @@ namespace TyphoonDayWatcher
                 foreach (HtmlNode tr in table.SelectNodes("//tr"))
                 {
                     HtmlNodeCollection tds = tr.SelectNodes("./td");
-                    if (tr.SelectNodes("./td").Count < 2) continue; //不支援
+                    if (tds == null || tds.Count < 2) continue; //不支援（如只有 th 的標題列）
                     string city = tr.SelectSingleNode("./td[1]").InnerText;
                     string state = tr.SelectSingleNode("./td[2]").InnerText;
                     
