@@ -34,7 +34,7 @@ namespace TyphoonDayWatcher.Tests
         }
 
         [Fact]
-        public void AboutShowsNameVersionAndContentAndHidesALinkWithoutAddress()
+        public void AboutShowsNameVersionAndContentKeepsTheClipboardAndHidesALinkWithoutAddress()
         {
             FmTyphoonDayWatcher form = Open();
             string content = null, title = null;
@@ -49,7 +49,10 @@ namespace TyphoonDayWatcher.Tests
                 shown.Close();
             };
             closer.Start();
+            Clipboard.SetText("text the user copied");
             Get<ToolStripMenuItem>(form, "aboutToolStripMenuItem").PerformClick();
+
+            Assert.Equal("text the user copied", Clipboard.GetText());
 
             Assert.Contains("TyphoonDayWatcher 颱風假查詢小幫手 (1.0.0.0)", content);
             Assert.Contains(new FmAppInfo().formContent, content);

@@ -47,9 +47,14 @@ namespace DalvoVio.AppInfo
             if (appImage != null)
             {
                 Bitmap appImage48 = new Bitmap(appImage, new Size(48, 48));
+                IDataObject clipboardData = Clipboard.GetDataObject();
+                DataObject userClipboard = new DataObject();
+                if (clipboardData != null)
+                    foreach (string format in clipboardData.GetFormats(false)) userClipboard.SetData(format, clipboardData.GetData(format));
                 Clipboard.Clear();
                 Clipboard.SetDataObject(appImage48);
                 contentRichTextBox.Paste();
+                Clipboard.SetDataObject(userClipboard, true);
                 contentRichTextBox.AppendText(Environment.NewLine);
             }
             contentRichTextBox.AppendText(string.Format("{0} ({1})", appName, appVersion));
