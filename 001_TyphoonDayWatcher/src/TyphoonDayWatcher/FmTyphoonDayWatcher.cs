@@ -584,7 +584,7 @@ namespace TyphoonDayWatcher
                 if (!GetPosition(cityState.Key).ToString().Equals(positionRecord))
                 {
                     positionRecord = GetPosition(cityState.Key).ToString();
-                    AddListViewItem(positionRecord.ToString(), cityState.Key.ToString(), cityState.Value);
+                    AddListViewItem(positionRecord, cityState.Key.ToString(), cityState.Value);
                 }
                 else AddListViewItem("", cityState.Key.ToString(), cityState.Value);
             }
