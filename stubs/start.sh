@@ -10,5 +10,5 @@ python3 -m http.server "$port" --bind 127.0.0.1 --directory "$root/stubs/www" >/
 server=$!
 trap 'kill $server' EXIT
 export TYPHOON_DAY_INFO=http://127.0.0.1:$port/typh/daily/nds.html APPS_SERVER=http://127.0.0.1:$port MONO_IOMAP=all
-cd "$root/001_TyphoonDayWatcher/src/TyphoonDayWatcher/bin/Debug/net48"
+cd "$root/TyphoonDayWatcher/bin/Debug/net48"
 if [ -n "${DISPLAY:-}" ]; then mono TyphoonDayWatcher.exe; else xvfb-run -a mono TyphoonDayWatcher.exe; fi
