@@ -38,7 +38,9 @@ namespace TyphoonDayWatcher.Tests
             ListView list = Get<ListView>(form, "listView1");
             Assert.True(list.Items[17].SubItems[3].Font.Bold);
             Assert.False(list.Items[21].SubItems[3].Font.Bold);
-            Assert.StartsWith("網站更新時間：2026-09-02 08:05:30／資料刷新時間：", Get<ToolStripStatusLabel>(form, "stateToolStripStatusLabel").Text);
+            ToolStripStatusLabel state = Get<ToolStripStatusLabel>(form, "stateToolStripStatusLabel");
+            Pump(() => state.Text != ""); // written by the refresh's continuation on the form's thread
+            Assert.StartsWith("網站更新時間：2026-09-02 08:05:30／資料刷新時間：", state.Text);
         }
 
         [Fact]
